@@ -6,8 +6,8 @@ using System.Windows.Data;
 namespace Demo.Models
 {
     /// <summary>
-    /// Base for both list view models. ItemsSorted stays null until Items has been read once, since
-    /// the getter creates both together.
+    /// Base for both list view models. The first read of Items or ItemsSorted creates both
+    /// together, so ItemsSorted is never null.
     /// </summary>
     public class ObservableCollection
     {
@@ -32,7 +32,7 @@ namespace Demo.Models
 
         public ICollectionView ItemsSorted
         {
-            get { return _ItemsSorted; }
+            get { _ = Items; return _ItemsSorted; }
         }
     }
 }
