@@ -36,7 +36,7 @@ namespace Demo
             this._SelectedUC.DataContext = selectedViewModel;
         }
 
-        public new event PropertyChangedEventHandler PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName)
         {

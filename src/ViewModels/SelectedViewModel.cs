@@ -8,7 +8,7 @@ namespace Demo.ViewModels
     /// </summary>
     public class SelectedViewModel : Demo.Models.ObservableCollection, INotifyPropertyChanged
     {
-        public new event PropertyChangedEventHandler PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName)
         {
