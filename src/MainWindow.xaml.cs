@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Demo.ViewModels;
-using Demo.Views;
 
 namespace Demo
 {
@@ -25,10 +24,8 @@ namespace Demo
 
             //Views
             SelectedViewModel selectedViewModel = new SelectedViewModel();
-            SelectedUC selectedUC = new SelectedUC();
 
             DatabaseViewModel databaseViewModel = new DatabaseViewModel(selectedViewModel);
-            DatabaseUC databaseUC = new DatabaseUC();
 
             // The XAML-named controls are the ones on screen, so each view model must be assigned
             // to them here to be displayed.
