@@ -149,19 +149,19 @@ namespace Demo.Models
             if (SelectedViewModelObj.Items.Count != 0)
                 ItemMaxScore = 1 / Convert.ToDecimal(SelectedViewModelObj.Items.Count) * 100;
 
-            if (Convert.ToDecimal(ItemGrade) == 0)
+            if (ItemGrade == 0)
             {
                 ItemScore = 0;
             }
-            else if (Convert.ToDecimal(ItemGrade) == 1)
+            else if (ItemGrade == 1)
             {
                 ItemScore = ItemMaxScore * 6 / 10;
             }
-            else if (Convert.ToDecimal(ItemGrade) == 2)
+            else if (ItemGrade == 2)
             {
                 ItemScore = ItemMaxScore * 8 / 10;
             }
-            else if (Convert.ToDecimal(ItemGrade) == 3)
+            else if (ItemGrade == 3)
             {
                 ItemScore = ItemMaxScore * 1;
             }
