@@ -18,8 +18,6 @@ namespace Demo.ViewModels
             // One list instance is shared by every task. Changing it changes the grade choices of
             // all tasks.
             List<decimal> itemGrades = new List<decimal>();
-            decimal itemGrade = default(decimal);
-            decimal itemScore = default(decimal);
 
             itemGrades.Add(0);
             itemGrades.Add(1);
@@ -34,7 +32,7 @@ namespace Demo.ViewModels
             {
                 // Blank and duplicate lines each become a separate task. Display order comes from
                 // the ItemName sort.
-                Items.Add(new Property(line, itemGrades, itemGrade, itemScore, selectedViewModel));
+                Items.Add(new Property(line, itemGrades, 0, 0, selectedViewModel));
             }
             file.Close();
         }
