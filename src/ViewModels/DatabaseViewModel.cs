@@ -39,14 +39,14 @@ namespace Demo.ViewModels
 
         public ICommand SelectAllBDCommand
         {
-            get { return new RelayCommand(SelectAllDB); }
+            get { return new RelayCommand(SelectAllBD); }
         }
 
         /// <summary>
         /// Each setter adds its task to the selected list. Tasks that are already ticked are
         /// skipped by the setter's equality check.
         /// </summary>
-        internal void SelectAllDB()
+        internal void SelectAllBD()
         {
             foreach (Property value in Items)
             {
@@ -55,10 +55,10 @@ namespace Demo.ViewModels
         }
         public ICommand SelectNoneBDCommand
         {
-            get { return new RelayCommand(SelectNoneDB); }
+            get { return new RelayCommand(SelectNoneBD); }
         }
 
-        internal void SelectNoneDB()
+        internal void SelectNoneBD()
         {
             foreach (Property value in Items)
             {

@@ -56,13 +56,13 @@ namespace Demo.ViewModels
 
         public ICommand OpenDWOpDBCommand
         {
-            get { return new RelayCommand(OpenDWOpBD); }
+            get { return new RelayCommand(OpenDWOpDB); }
         }
 
         /// <summary>
         /// Same pattern as OpenBD: show this pane, then collapse BD and DWHSEDB.
         /// </summary>
-        internal void OpenDWOpBD()
+        internal void OpenDWOpDB()
         {
             if (DWOpDBVisibility == Visibility.Collapsed)
             {
@@ -89,13 +89,13 @@ namespace Demo.ViewModels
 
         public ICommand OpenDWHSEDBCommand
         {
-            get { return new RelayCommand(OpenDWHSEBD); }
+            get { return new RelayCommand(OpenDWHSEDB); }
         }
 
         /// <summary>
         /// Same pattern: show DWHSEDB, then collapse BD and DWOpDB.
         /// </summary>
-        internal void OpenDWHSEBD()
+        internal void OpenDWHSEDB()
         {
             if (DWHSEDBVisibility == Visibility.Collapsed)
             {
