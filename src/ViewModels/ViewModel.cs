@@ -67,8 +67,8 @@ namespace Demo.ViewModels
             if (DWOpDBVisibility == Visibility.Collapsed)
             {
                 DWOpDBVisibility = Visibility.Visible;
-                BDVisibility = System.Windows.Visibility.Collapsed;
-                DWHSEDBVisibility = System.Windows.Visibility.Collapsed;
+                BDVisibility = Visibility.Collapsed;
+                DWHSEDBVisibility = Visibility.Collapsed;
             }
         }
 
@@ -100,8 +100,8 @@ namespace Demo.ViewModels
             if (DWHSEDBVisibility == Visibility.Collapsed)
             {
                 DWHSEDBVisibility = Visibility.Visible;
-                BDVisibility = System.Windows.Visibility.Collapsed;
-                DWOpDBVisibility = System.Windows.Visibility.Collapsed;
+                BDVisibility = Visibility.Collapsed;
+                DWOpDBVisibility = Visibility.Collapsed;
             }
         }
 
